@@ -1,0 +1,9 @@
+namespace BridaNor
+{
+    /// <summary>
+    /// Suite of Entitities
+    /// </summary>
+    public abstract class IEntity
+    {
+    }
+}

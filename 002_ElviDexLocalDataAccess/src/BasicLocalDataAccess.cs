@@ -1,0 +1,310 @@
+using BridaNor;
+using System;
+using System.Data;
+using System.Text;
+using Microsoft.Data.Sqlite;
+
+namespace ElviDexLocalDataAccess
+{
+    /// <summary>
+    /// Basic local data access for accessing the local sqlite database
+    /// </summary>
+    public partial class BasicLocalDataAccess : IBasicLocalDataAccess
+    {
+        /// <summary>
+        /// Each call opens and disposes its own connection from this string, and no connection is
+        /// kept between calls.
+        /// </summary>
+        private string connectionString;
+
+        #region ExecuteRawSql
+
+        /// <summary>
+        /// Executes a raw sql command and returns and optional result
+        /// </summary>
+        /// <param name="commandText">The raw command text to execute</param>
+        /// <returns>Returns the datatable representation of the result</returns>
+        /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
+        public DataTable ExecuteRawSql(string commandText)
+            => this.ExecuteRawSql(commandText, null);
+
+        /// <summary>
+        /// Executes a raw sql command and returns and optional result
+        /// </summary>
+        /// <param name="commandText">The raw command text to execute</param>
+        /// <param name="parameters">List of parameters</param>
+        /// <returns>Returns the datatable representation of the result</returns>
+        /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
+        public DataTable ExecuteRawSql(string commandText, SqliteParameter[]? parameters)
+        {
+            SqliteConnection? connection = default;
+            SqliteCommand? command = default;
+            DataTable? result = default;
+            Exception exception;
+            try
+            {
+                connection = new SqliteConnection(this.connectionString);
+
+                command = new SqliteCommand(commandText, connection);
+
+                if (parameters != null)
+                {
+                    AddParameters(parameters, command);
+                }
+
+                // The connection is opened only after the command and its parameters are set up,
+                // so a failure while building them never leaves an open connection.
+                OpenConnection(connection);
+
+                result = new DataTable();
+                // Load reads every row before returning, so the table stays usable after the
+                // command and connection are disposed below. A statement with no result set yields
+                // an empty table, never null.
+                result.Load(command.ExecuteReader(), LoadOption.OverwriteChanges);
+            }
+            catch (Exception e)
+            {
+                exception = e;
+                // A failure in OpenConnection arrives here already wrapped with
+                // DB_CONNECTION_FAILED and is wrapped again with DB_CALL_FAILED, so the connection
+                // code is reachable only as the inner exception. If the command constructor threw,
+                // command is still null here.
+                throw new ElviDexException(LogCodes.DB_CALL_FAILED, exception, this.FormatExceptionMessage(exception, command));
+            }
+            finally
+            {
+                // The command is disposed before the connection it uses. Disposing the connection
+                // also closes it.
+                if (command != null)
+                {
+                    command.Dispose();
+                }
+
+                if (connection != null)
+                {
+                    connection.Dispose();
+                }                
+            }
+
+            return result;
+        }
+
+        #endregion
+
+        #region ExecuteSqlNonQuery
+
+        /// <summary>
+        /// Executes a raw sql command that does not produce a result
+        /// </summary>
+        /// <param name="commandText">The raw command text to execute</param>
+        /// <returns>Returns int respresenting the number of rows affected</returns>
+        /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
+        public int ExecuteSqlNonQuery(string commandText)
+            => this.ExecuteSqlNonQuery(commandText, null);
+
+        /// <summary>
+        /// Executes a raw sql command that does not produce a result
+        /// </summary>
+        /// <param name="commandText">The raw command text to execute</param>
+        /// <param name="parameters">List of parameters</param>
+        /// <returns>Returns int respresenting the number of rows affected</returns>
+        /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
+        public int ExecuteSqlNonQuery(string commandText, SqliteParameter[]? parameters)
+        {
+            object locker = new();
+            SqliteConnection? connection = default;
+            SqliteCommand? command = default;
+            int result = default;
+            Exception exception;
+            try
+            {
+                lock (locker)
+                {
+                    connection = new SqliteConnection(this.connectionString);
+
+                    // This opens the connection directly rather than through OpenConnection, so a
+                    // connection failure here is reported only as DB_CALL_FAILED.
+                    connection.Open();
+
+                    command = new SqliteCommand(commandText, connection);
+
+                    if (parameters != null)
+                    {
+                        foreach (SqliteParameter parameter in parameters)
+                        {
+                            command.Parameters.Add(parameter);
+                        }
+                    }
+                    
+                    
+                    result = command.ExecuteNonQuery();
+                }
+            }
+            catch (Exception e)
+            {
+                exception = e;
+                throw new ElviDexException(LogCodes.DB_CALL_FAILED, exception, this.FormatExceptionMessage(exception, command));
+            }
+            finally
+            {
+                if(command != null)
+                {
+                    command.Dispose();
+                }
+
+                if(connection != null)
+                {
+                    connection.Dispose();
+                }                   
+                
+            }
+
+            return result;
+        }
+
+        #endregion
+
+        #region ExecuteSqlScaler
+
+        /// <summary>
+        /// Executes a raw sql command that produces a single scaler result
+        /// </summary>
+        /// <param name="commandText">The raw command text to execute</param>
+        /// <returns>Returns the scaler result of the raw sql command</returns>
+        /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
+        public object? ExecuteSqlScaler(string commandText)
+            => this.ExecuteSqlScaler(commandText, null);
+
+        /// <summary>
+        /// Executes a raw sql command that produces a single scaler result
+        /// </summary>
+        /// <param name="commandText">The raw command text to execute</param>
+        /// <param name="parameters">List of parameters</param>
+        /// <returns>Returns the scaler result of the raw sql command</returns>
+        /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
+        public object? ExecuteSqlScaler(string commandText, SqliteParameter[]? parameters)
+        {
+            SqliteConnection? connection = default;
+            SqliteCommand? command = default;
+            object? result = default;
+            Exception exception;
+            try
+            {
+                connection = new SqliteConnection(this.connectionString);
+
+                command = new SqliteCommand(commandText, connection);
+
+                if (parameters != null)
+                {
+                    AddParameters(parameters, command);
+                }
+
+                OpenConnection(connection);
+
+                // Returns the first column of the first row. The result is null when there are no
+                // rows and DBNull.Value when that cell holds a database null.
+                result = command.ExecuteScalar();
+            }
+            catch (Exception e)
+            {
+                exception = e;
+                throw new ElviDexException(LogCodes.DB_CALL_FAILED, exception, this.FormatExceptionMessage(exception, command));
+            }
+            finally
+            {
+                if(command != null)
+                {
+                    command.Dispose();
+                }
+
+                if(connection != null)
+                {
+                    connection.Dispose();
+                }
+                
+            }
+
+            return result;
+        }
+
+        #endregion
+
+        #region Helpers
+
+        /// <summary>
+        /// Opens the given connection
+        /// </summary>
+        /// <param name="connection">The connection to open</param>
+        /// <exception cref="ElviDexException">Thrown when the connection cannot be opened</exception>
+        private static void OpenConnection(SqliteConnection connection)
+        {
+            Exception exception;
+            try
+            {
+                connection.Open();
+            }
+            catch (Exception e)
+            {
+                exception = e;
+                // No command exists at this level, so only the connection string is passed and the
+                // last argument is left empty.
+                throw new ElviDexException(LogCodes.DB_CONNECTION_FAILED, exception, FormatExceptionMessage(exception, connection.ConnectionString, string.Empty));
+            }
+        }
+
+        /// <summary>
+        /// Adds the parameters to the command, replacing null values with DBNull
+        /// </summary>
+        /// <param name="parameters">List of parameters</param>
+        /// <param name="command">The command to add the parameters to</param>
+        private static void AddParameters(SqliteParameter[]? parameters, SqliteCommand command)
+        {
+            // The null guard lets callers pass an optional array straight through without checking
+            // it first.
+            if (parameters != null)
+            {
+                foreach (SqliteParameter parameter in parameters)
+                {
+                    if (parameter.Value == null)
+                    {
+                        // This writes to the caller's own parameter object, so after the call its
+                        // Value reads DBNull.Value instead of null.
+                        parameter.Value = DBNull.Value;
+                    }
+                    command.Parameters.Add(parameter);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Builds a readable list of the parameter names and values
+        /// </summary>
+        /// <param name="parameters">The parameter collection</param>
+        /// <returns>Returns one line per parameter</returns>
+        private static string FormatParameters(SqliteParameterCollection? parameters)
+        {
+            if (parameters == null)
+            {
+                return string.Empty;
+            }
+
+            StringBuilder builder = new StringBuilder();
+            foreach (SqliteParameter parameter in parameters)
+            {
+                string value = string.Empty;
+                if (parameter.Value != null)
+                {
+                    // ToString may itself return null, which is turned into an empty string.
+                    // DBNull also prints as empty. For example, a parameter @id holding 5 gives
+                    // "@id = 5 " followed by a newline, while one holding DBNull gives "@id =  ".
+                    value = parameter.Value.ToString() ?? string.Empty;
+                }
+                builder.Append(parameter.ParameterName + " = " + value + " \n");
+            }
+
+            return builder.ToString();
+        }
+
+        #endregion
+    }
+}
