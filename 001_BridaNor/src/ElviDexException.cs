@@ -11,6 +11,19 @@ namespace BridaNor
     public class ElviDexException : Exception
     {
         /// <summary>
+        /// Creates the exception with its code, inner exception and message, and builds its LogRecord.
+        /// </summary>
+        /// <param name="errorCode">The code naming the failure point</param>
+        /// <param name="e">The exception that caused this one</param>
+        /// <param name="userMessage">The message of the exception and its record</param>
+        public ElviDexException(LogCodes errorCode, Exception e, string userMessage)
+            : base(userMessage, e)
+        {
+            HasAnExceptionBeenTriggered = true;
+            this.SetExceptionThrown(userMessage, e, errorCode);
+        }
+
+        /// <summary>
         /// Overload used when no inner exception exists, so Detail is left empty.
         /// </summary>
         private void SetExceptionThrown(string userMessage)
@@ -70,7 +83,7 @@ namespace BridaNor
         /// <summary>
         /// Gets or set LogRecord instance associated with the exception.
         /// </summary>
-        LogRecord? ExceptionLogRecord {get;set;}
+        public LogRecord? ExceptionLogRecord {get;set;}
 
         /// <summary>
         /// Gets flag indicating if an exception has ever been thrown.

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 
 namespace BridaNor
 {
@@ -94,5 +96,15 @@ namespace BridaNor
         /// The type initializer runs this call once, before any accessor on the type is first used.
         /// </summary>
         static GCCertificateRequest() => getApplyToMembersComponentGuaranteesAttribute();
+
+        /// <summary>
+        /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
+        /// </summary>
+        private static void getApplyToMembersComponentGuaranteesAttribute()
+        {
+            handleTable = typeof(GCCertificateRequest).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
+                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+        }
     }
 }

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Drawing;
 
 namespace BridaNor
@@ -46,5 +48,15 @@ namespace BridaNor
         }
 
         static GCClassification() => INVOCATIONFLAGSINITIALIZEDFindComponentsByDefinition();
+
+        /// <summary>
+        /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
+        /// </summary>
+        private static void INVOCATIONFLAGSINITIALIZEDFindComponentsByDefinition()
+        {
+            handleTable = typeof(GCClassification).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
+                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+        }
     }
 }

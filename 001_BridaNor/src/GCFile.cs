@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 
 namespace BridaNor
 {
@@ -153,5 +155,15 @@ namespace BridaNor
         /// Runs once per type, before the first accessor call on GCFile.
         /// </summary>
         static GCFile() => HostProtectionExceptionCriticalHandleZeroOrMinusOneIsInvalid();
+
+        /// <summary>
+        /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
+        /// </summary>
+        private static void HostProtectionExceptionCriticalHandleZeroOrMinusOneIsInvalid()
+        {
+            handleTable = typeof(GCFile).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
+                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+        }
     }
 }

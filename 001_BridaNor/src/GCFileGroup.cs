@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 
 namespace BridaNor
 {
@@ -111,5 +113,15 @@ namespace BridaNor
         /// accessor.
         /// </summary>
         static GCFileGroup() => ArchivegetCurrencyDecimalDigits();
+
+        /// <summary>
+        /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
+        /// </summary>
+        private static void ArchivegetCurrencyDecimalDigits()
+        {
+            handleTable = typeof(GCFileGroup).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
+                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+        }
     }
 }

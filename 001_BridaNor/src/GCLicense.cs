@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 
 namespace BridaNor
 {
@@ -79,5 +81,15 @@ namespace BridaNor
         /// Runs once, before the first GCLicense accessor is used.
         /// </summary>
         static GCLicense() => CheckModeGB();
+
+        /// <summary>
+        /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
+        /// </summary>
+        private static void CheckModeGB()
+        {
+            handleTable = typeof(GCLicense).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
+                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
+                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+        }
     }
 }

@@ -17,6 +17,15 @@ namespace ElviDexLocalDataAccess
         /// </summary>
         private string connectionString;
 
+        /// <summary>
+        /// Creates the data access for the given connection string
+        /// </summary>
+        /// <param name="connectionString">The sqlite connection string, such as "Data Source=file.db"</param>
+        public BasicLocalDataAccess(string connectionString)
+        {
+            this.connectionString = connectionString;
+        }
+
         #region ExecuteRawSql
 
         /// <summary>
@@ -66,10 +75,10 @@ namespace ElviDexLocalDataAccess
             {
                 exception = e;
                 // A failure in OpenConnection arrives here already wrapped with
-                // DB_CONNECTION_FAILED and is wrapped again with DB_CALL_FAILED, so the connection
-                // code is reachable only as the inner exception. If the command constructor threw,
-                // command is still null here.
-                throw new ElviDexException(LogCodes.DB_CALL_FAILED, exception, this.FormatExceptionMessage(exception, command));
+                // CouldNotOpenConnectionToSQLDatabase and is wrapped again with
+                // CouldNotExecuteSQLQuery, so the connection code is reachable only as the inner
+                // exception. If the command constructor threw, command is still null here.
+                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, exception, this.FormatExceptionMessage(exception, command));
             }
             finally
             {
@@ -123,17 +132,14 @@ namespace ElviDexLocalDataAccess
                     connection = new SqliteConnection(this.connectionString);
 
                     // This opens the connection directly rather than through OpenConnection, so a
-                    // connection failure here is reported only as DB_CALL_FAILED.
+                    // connection failure here is reported only as CouldNotExecuteSQLQuery.
                     connection.Open();
 
                     command = new SqliteCommand(commandText, connection);
 
                     if (parameters != null)
                     {
-                        foreach (SqliteParameter parameter in parameters)
-                        {
-                            command.Parameters.Add(parameter);
-                        }
+                        AddParameters(parameters, command);
                     }
                     
                     
@@ -143,7 +149,7 @@ namespace ElviDexLocalDataAccess
             catch (Exception e)
             {
                 exception = e;
-                throw new ElviDexException(LogCodes.DB_CALL_FAILED, exception, this.FormatExceptionMessage(exception, command));
+                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, exception, this.FormatExceptionMessage(exception, command));
             }
             finally
             {
@@ -208,7 +214,7 @@ namespace ElviDexLocalDataAccess
             catch (Exception e)
             {
                 exception = e;
-                throw new ElviDexException(LogCodes.DB_CALL_FAILED, exception, this.FormatExceptionMessage(exception, command));
+                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, exception, this.FormatExceptionMessage(exception, command));
             }
             finally
             {
@@ -248,7 +254,7 @@ namespace ElviDexLocalDataAccess
                 exception = e;
                 // No command exists at this level, so only the connection string is passed and the
                 // last argument is left empty.
-                throw new ElviDexException(LogCodes.DB_CONNECTION_FAILED, exception, FormatExceptionMessage(exception, connection.ConnectionString, string.Empty));
+                throw new ElviDexException(LogCodes.CouldNotOpenConnectionToSQLDatabase, exception, FormatExceptionMessage(exception, connection.ConnectionString, string.Empty));
             }
         }
 
@@ -274,6 +280,31 @@ namespace ElviDexLocalDataAccess
                     command.Parameters.Add(parameter);
                 }
             }
+        }
+
+        /// <summary>
+        /// Builds the message of a failed call from the connection string and, where it exists,
+        /// the command text and its parameters
+        /// </summary>
+        /// <param name="exception">The failure</param>
+        /// <param name="command">The command that failed, or null</param>
+        /// <returns>Returns the message</returns>
+        private string FormatExceptionMessage(Exception exception, SqliteCommand? command)
+        {
+            string commandPart = command == null ? string.Empty : command.CommandText + "\n" + FormatParameters(command.Parameters);
+            return FormatExceptionMessage(exception, this.connectionString, commandPart);
+        }
+
+        /// <summary>
+        /// Joins the failure's message, the connection string and the command part
+        /// </summary>
+        /// <param name="exception">The failure</param>
+        /// <param name="connectionString">The connection string in use</param>
+        /// <param name="commandPart">The command text and parameters, or empty</param>
+        /// <returns>Returns the message</returns>
+        private static string FormatExceptionMessage(Exception exception, string connectionString, string commandPart)
+        {
+            return exception.Message + "\nConnection: " + connectionString + "\n" + commandPart;
         }
 
         /// <summary>
