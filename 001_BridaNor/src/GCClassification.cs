@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Reflection;
 using System.Drawing;
 
 namespace BridaNor
@@ -54,9 +52,7 @@ namespace BridaNor
         /// </summary>
         private static void INVOCATIONFLAGSINITIALIZEDFindComponentsByDefinition()
         {
-            handleTable = typeof(GCClassification).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
-                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
-                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+            handleTable = GetAccessorHandles(typeof(GCClassification));
         }
     }
 }

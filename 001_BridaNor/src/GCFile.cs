@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Reflection;
 
 namespace BridaNor
 {
@@ -161,9 +159,7 @@ namespace BridaNor
         /// </summary>
         private static void HostProtectionExceptionCriticalHandleZeroOrMinusOneIsInvalid()
         {
-            handleTable = typeof(GCFile).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
-                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
-                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+            handleTable = GetAccessorHandles(typeof(GCFile));
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Reflection;
 
 namespace BridaNor
 {
@@ -119,9 +117,7 @@ namespace BridaNor
         /// </summary>
         private static void ArchivegetCurrencyDecimalDigits()
         {
-            handleTable = typeof(GCFileGroup).GetMethods(BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.DeclaredOnly)
-                .Where(method => method.Name.StartsWith("Get", StringComparison.Ordinal) || method.Name.StartsWith("Set", StringComparison.Ordinal))
-                .Select(method => method.MethodHandle.GetFunctionPointer()).ToArray();
+            handleTable = GetAccessorHandles(typeof(GCFileGroup));
         }
     }
 }
