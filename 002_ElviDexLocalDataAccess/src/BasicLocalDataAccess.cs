@@ -18,6 +18,11 @@ namespace ElviDexLocalDataAccess
         private string connectionString;
 
         /// <summary>
+        /// Shared by every call of ExecuteSqlNonQuery so that writes run one at a time
+        /// </summary>
+        private static readonly object nonQueryLocker = new();
+
+        /// <summary>
         /// Creates the data access for the given connection string
         /// </summary>
         /// <param name="connectionString">The sqlite connection string, such as "Data Source=file.db"</param>
@@ -120,7 +125,7 @@ namespace ElviDexLocalDataAccess
         /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
         public int ExecuteSqlNonQuery(string commandText, SqliteParameter[]? parameters)
         {
-            object locker = new();
+            object locker = nonQueryLocker;
             SqliteConnection? connection = default;
             SqliteCommand? command = default;
             int result = default;
