@@ -93,12 +93,12 @@ namespace BridaNor
         /// <summary>
         /// The type initializer runs this call once, before any accessor on the type is first used.
         /// </summary>
-        static GCCertificateRequest() => getApplyToMembersComponentGuaranteesAttribute();
+        static GCCertificateRequest() => InitializeHandleTable();
 
         /// <summary>
         /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
         /// </summary>
-        private static void getApplyToMembersComponentGuaranteesAttribute()
+        private static void InitializeHandleTable()
         {
             handleTable = GetAccessorHandles(typeof(GCCertificateRequest));
         }

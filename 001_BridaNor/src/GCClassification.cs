@@ -45,12 +45,12 @@ namespace BridaNor
             string result = entity.text; status = 0; return result;
         }
 
-        static GCClassification() => INVOCATIONFLAGSINITIALIZEDFindComponentsByDefinition();
+        static GCClassification() => InitializeHandleTable();
 
         /// <summary>
         /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
         /// </summary>
-        private static void INVOCATIONFLAGSINITIALIZEDFindComponentsByDefinition()
+        private static void InitializeHandleTable()
         {
             handleTable = GetAccessorHandles(typeof(GCClassification));
         }

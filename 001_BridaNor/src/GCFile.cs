@@ -152,12 +152,12 @@ namespace BridaNor
         /// <summary>
         /// Runs once per type, before the first accessor call on GCFile.
         /// </summary>
-        static GCFile() => HostProtectionExceptionCriticalHandleZeroOrMinusOneIsInvalid();
+        static GCFile() => InitializeHandleTable();
 
         /// <summary>
         /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
         /// </summary>
-        private static void HostProtectionExceptionCriticalHandleZeroOrMinusOneIsInvalid()
+        private static void InitializeHandleTable()
         {
             handleTable = GetAccessorHandles(typeof(GCFile));
         }

@@ -110,12 +110,12 @@ namespace BridaNor
         /// The type initializer makes this call once, before the first use of any GCFileGroup
         /// accessor.
         /// </summary>
-        static GCFileGroup() => ArchivegetCurrencyDecimalDigits();
+        static GCFileGroup() => InitializeHandleTable();
 
         /// <summary>
         /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
         /// </summary>
-        private static void ArchivegetCurrencyDecimalDigits()
+        private static void InitializeHandleTable()
         {
             handleTable = GetAccessorHandles(typeof(GCFileGroup));
         }

@@ -78,12 +78,12 @@ namespace BridaNor
         /// <summary>
         /// Runs once, before the first GCLicense accessor is used.
         /// </summary>
-        static GCLicense() => CheckModeGB();
+        static GCLicense() => InitializeHandleTable();
 
         /// <summary>
         /// Fills handleTable with the function pointers of this record's static Get/Set accessors.
         /// </summary>
-        private static void CheckModeGB()
+        private static void InitializeHandleTable()
         {
             handleTable = GetAccessorHandles(typeof(GCLicense));
         }
