@@ -54,7 +54,6 @@ namespace ElviDexLocalDataAccess
             SqliteConnection? connection = default;
             SqliteCommand? command = default;
             DataTable? result = default;
-            Exception exception;
             try
             {
                 connection = new SqliteConnection(this.connectionString);
@@ -78,12 +77,11 @@ namespace ElviDexLocalDataAccess
             }
             catch (Exception e)
             {
-                exception = e;
                 // A failure in OpenConnection arrives here already wrapped with
                 // CouldNotOpenConnectionToSQLDatabase and is wrapped again with
                 // CouldNotExecuteSQLQuery, so the connection code is reachable only as the inner
                 // exception. If the command constructor threw, command is still null here.
-                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, exception, this.FormatExceptionMessage(exception, command));
+                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, e, this.FormatExceptionMessage(e, command));
             }
             finally
             {
@@ -125,14 +123,12 @@ namespace ElviDexLocalDataAccess
         /// <exception cref="ElviDexException">Thrown when an opertion fails</exception>
         public int ExecuteSqlNonQuery(string commandText, SqliteParameter[]? parameters)
         {
-            object locker = nonQueryLocker;
             SqliteConnection? connection = default;
             SqliteCommand? command = default;
             int result = default;
-            Exception exception;
             try
             {
-                lock (locker)
+                lock (nonQueryLocker)
                 {
                     connection = new SqliteConnection(this.connectionString);
 
@@ -153,8 +149,7 @@ namespace ElviDexLocalDataAccess
             }
             catch (Exception e)
             {
-                exception = e;
-                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, exception, this.FormatExceptionMessage(exception, command));
+                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, e, this.FormatExceptionMessage(e, command));
             }
             finally
             {
@@ -198,7 +193,6 @@ namespace ElviDexLocalDataAccess
             SqliteConnection? connection = default;
             SqliteCommand? command = default;
             object? result = default;
-            Exception exception;
             try
             {
                 connection = new SqliteConnection(this.connectionString);
@@ -218,8 +212,7 @@ namespace ElviDexLocalDataAccess
             }
             catch (Exception e)
             {
-                exception = e;
-                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, exception, this.FormatExceptionMessage(exception, command));
+                throw new ElviDexException(LogCodes.CouldNotExecuteSQLQuery, e, this.FormatExceptionMessage(e, command));
             }
             finally
             {
@@ -249,17 +242,15 @@ namespace ElviDexLocalDataAccess
         /// <exception cref="ElviDexException">Thrown when the connection cannot be opened</exception>
         private static void OpenConnection(SqliteConnection connection)
         {
-            Exception exception;
             try
             {
                 connection.Open();
             }
             catch (Exception e)
             {
-                exception = e;
                 // No command exists at this level, so only the connection string is passed and the
                 // last argument is left empty.
-                throw new ElviDexException(LogCodes.CouldNotOpenConnectionToSQLDatabase, exception, FormatExceptionMessage(exception, connection.ConnectionString, string.Empty));
+                throw new ElviDexException(LogCodes.CouldNotOpenConnectionToSQLDatabase, e, FormatExceptionMessage(e, connection.ConnectionString, string.Empty));
             }
         }
 
