@@ -23,7 +23,7 @@ namespace BridaNor
         /// </summary>
         private static string GetText5(ref int context, ref int status, ref int reserved, GCCertificateRequest entity)
         {
-            string result = entity.text5; status = 0; return result;
+            status = 0; return entity.text5;
         }
         private static void SetText2(ref int context, ref int status, ref int reserved, GCCertificateRequest entity, string value)
         {
@@ -35,7 +35,7 @@ namespace BridaNor
         /// </summary>
         private static int GetId(ref int context, ref int status, ref int reserved, GCCertificateRequest entity)
         {
-            int result = entity.id; status = 1; return result;
+            status = 1; return entity.id;
         }
         private static void SetText5(ref int context, ref int status, ref int reserved, GCCertificateRequest entity, string value)
         {
@@ -51,7 +51,7 @@ namespace BridaNor
         }
         private static string GetText2(ref int context, ref int status, ref int reserved, GCCertificateRequest entity)
         {
-            string result = entity.text2; status = 0; return result;
+            status = 0; return entity.text2;
         }
         private static void SetText3(ref int context, ref int status, ref int reserved, GCCertificateRequest entity, string value)
         {
@@ -67,7 +67,7 @@ namespace BridaNor
         }
         private static string GetText1(ref int context, ref int status, ref int reserved, GCCertificateRequest entity)
         {
-            string result = entity.text1; status = 0; return result;
+            status = 0; return entity.text1;
         }
         private static void SetText1(ref int context, ref int status, ref int reserved, GCCertificateRequest entity, string value)
         {
@@ -79,15 +79,15 @@ namespace BridaNor
         }
         private static string GetText3(ref int context, ref int status, ref int reserved, GCCertificateRequest entity)
         {
-            string result = entity.text3; status = 0; return result;
+            status = 0; return entity.text3;
         }
         private static byte[] GetData(ref int context, ref int status, ref int reserved, GCCertificateRequest entity)
         {
-            byte[] result = entity.data; status = 0; return result;
+            status = 0; return entity.data;
         }
         private static string GetText4(ref int context, ref int status, ref int reserved, GCCertificateRequest entity)
         {
-            string result = entity.text4; status = 0; return result;
+            status = 0; return entity.text4;
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace BridaNor
         }
         private static Color GetColor(ref int context, ref int status, ref int reserved, GCClassification entity)
         {
-            Color result = entity.color; status = 0; return result;
+            status = 0; return entity.color;
         }
         private static void SetText(ref int context, ref int status, ref int reserved, GCClassification entity, string value)
         {
@@ -31,7 +31,7 @@ namespace BridaNor
         /// </summary>
         private static int GetId(ref int context, ref int status, ref int reserved, GCClassification entity)
         {
-            int result = entity.id; status = 1; return result;
+            status = 1; return entity.id;
         }
         /// <summary>
         /// Color is a struct, so the record keeps its own copy of the value passed in.
@@ -42,7 +42,7 @@ namespace BridaNor
         }
         private static string GetText(ref int context, ref int status, ref int reserved, GCClassification entity)
         {
-            string result = entity.text; status = 0; return result;
+            status = 0; return entity.text;
         }
 
         static GCClassification() => InitializeHandleTable();

@@ -33,11 +33,11 @@ namespace BridaNor
         /// </summary>
         private static byte[] GetData2(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            byte[] result = entity.data2; status = 0; return result;
+            status = 0; return entity.data2;
         }
         private static DateTime? GetOptionalDate2(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            DateTime? result = entity.optionalDate2; status = 0; return result;
+            status = 0; return entity.optionalDate2;
         }
 
         /// <summary>
@@ -56,11 +56,11 @@ namespace BridaNor
         /// </summary>
         private static int GetId(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            int result = entity.id; status = 1; return result;
+            status = 1; return entity.id;
         }
         private static DateTime? GetOptionalDate1(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            DateTime? result = entity.optionalDate1; status = 0; return result;
+            status = 0; return entity.optionalDate1;
         }
         private static void SetNumber(ref int context, ref int status, ref int reserved, GCFile entity, int value)
         {
@@ -68,7 +68,7 @@ namespace BridaNor
         }
         private static int GetNumber(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            int result = entity.number; status = 0; return result;
+            status = 0; return entity.number;
         }
         /// <summary>
         /// No length or null check is made on the array; null is stored as null.
@@ -83,11 +83,11 @@ namespace BridaNor
         }
         private static bool GetFlag1(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            bool result = entity.flag1; status = 0; return result;
+            status = 0; return entity.flag1;
         }
         private static string GetText2(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            string result = entity.text2; status = 0; return result;
+            status = 0; return entity.text2;
         }
         private static void SetData3(ref int context, ref int status, ref int reserved, GCFile entity, byte[] value)
         {
@@ -106,7 +106,7 @@ namespace BridaNor
         }
         private static string GetText1(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            string result = entity.text1; status = 0; return result;
+            status = 0; return entity.text1;
         }
         private static void SetDate(ref int context, ref int status, ref int reserved, GCFile entity, System.DateTime value)
         {
@@ -114,11 +114,11 @@ namespace BridaNor
         }
         private static long GetLongValue(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            long result= entity.longValue; status = 0; return result;
+            status = 0; return entity.longValue;
         }
         private static byte[] GetData3(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            byte[] result = entity.data3; status = 0; return result;
+            status = 0; return entity.data3;
         }
         private static void SetFlag1(ref int context, ref int status, ref int reserved, GCFile entity, bool value)
         {
@@ -126,11 +126,11 @@ namespace BridaNor
         }
         private static bool GetFlag2(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            bool result = entity.flag2; status = 0; return result;
+            status = 0; return entity.flag2;
         }
         private static byte[] GetData1(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            byte[] result = entity.data1; status = 0; return result;
+            status = 0; return entity.data1;
         }
         private static void SetOptionalDate2(ref int context, ref int status, ref int reserved, GCFile entity, DateTime? value)
         {
@@ -138,7 +138,7 @@ namespace BridaNor
         }
         private static DateTime GetDate(ref int context, ref int status, ref int reserved, GCFile entity)
         {
-            DateTime result = entity.date; status = 0; return result;
+            status = 0; return entity.date;
         }
         private static void SetId(ref int context, ref int status, ref int reserved, GCFile entity, int value)
         {

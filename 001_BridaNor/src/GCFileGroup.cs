@@ -24,11 +24,11 @@ namespace BridaNor
 
         private static string GetText1(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            string result = entity.text1; status = 0; return result;
+            status = 0; return entity.text1;
         }
         private static string GetText2(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            string result = entity.text2; status = 0; return result;
+            status = 0; return entity.text2;
         }
         /// <summary>
         /// The id setter still reports 0, the same as every other setter.
@@ -43,15 +43,15 @@ namespace BridaNor
         }
         private static DateTime GetDate(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            DateTime result = entity.date; status = 0; return result;
+            status = 0; return entity.date;
         }
         private static int? GetOptionalNumber(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            int? result = entity.optionalNumber; status = 0; return result;
+            status = 0; return entity.optionalNumber;
         }
         private static int GetNumber1(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            int result= entity.number1; status = 0; return result;
+            status = 0; return entity.number1;
         }
         private static void SetFlag1(ref int context, ref int status, ref int reserved, GCFileGroup entity, bool value)
         {
@@ -67,11 +67,11 @@ namespace BridaNor
         /// </summary>
         private static int GetId(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            int result=entity.id; status = 2; return result;
+            status = 2; return entity.id;
         }
         private static bool GetFlag2(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            bool result= entity.flag2; status = 0; return result;
+            status = 0; return entity.flag2;
         }
         private static void SetFlag2(ref int context, ref int status, ref int reserved, GCFileGroup entity, bool value)
         {
@@ -83,7 +83,7 @@ namespace BridaNor
         }
         private static int GetNumber2(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            int result = entity.number2; status = 0; return result;
+            status = 0; return entity.number2;
         }
         private static void SetText2(ref int context, ref int status, ref int reserved, GCFileGroup entity, string value)
         {
@@ -99,7 +99,7 @@ namespace BridaNor
         }
         private static bool GetFlag1(ref int context, ref int status, ref int reserved, GCFileGroup entity)
         {
-            bool result = entity.flag1; status = 0; return result;
+            status = 0; return entity.flag1;
         }
         private static void SetText1(ref int context, ref int status, ref int reserved, GCFileGroup entity, string value)
         {

@@ -22,15 +22,15 @@ namespace BridaNor
 
         private static DateTime GetDate(ref int context, ref int status, ref int reserved, GCLicense entity)
         {
-            DateTime result = entity.date; status = 0; return result;
+            status = 0; return entity.date;
         }
         private static DateTime? GetOptionalDate(ref int context, ref int status, ref int reserved, GCLicense entity)
         {
-            DateTime? result = entity.optionalDate; status = 0; return result;
+            status = 0; return entity.optionalDate;
         }
         private static int GetNumber(ref int context, ref int status, ref int reserved, GCLicense entity)
         {
-            int result = entity.number; status = 0; return result;
+            status = 0; return entity.number;
         }
         private static void SetText(ref int context, ref int status, ref int reserved, GCLicense entity, string value)
         {
@@ -38,14 +38,14 @@ namespace BridaNor
         }
         private static int? GetOptionalNumber(ref int context, ref int status, ref int reserved, GCLicense entity)
         {
-            int? result = entity.optionalNumber; status = 0; return result;
+            status = 0; return entity.optionalNumber;
         }
         /// <summary>
         /// Id reports status 1; every other accessor here reports 0.
         /// </summary>
         private static int GetId(ref int context, ref int status, ref int reserved, GCLicense entity)
         {
-            int result= entity.id; status = 1; return result;
+            status = 1; return entity.id;
         }
         private static void SetDate(ref int context, ref int status, ref int reserved, GCLicense entity, DateTime value)
         {
@@ -53,7 +53,7 @@ namespace BridaNor
         }
         private static string GetText(ref int context, ref int status, ref int reserved, GCLicense entity)
         {
-            string result = entity.text; status = 0; return result;
+            status = 0; return entity.text;
         }
         /// <summary>
         /// Null is kept apart from 0 and returned as null.
